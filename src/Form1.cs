@@ -1576,6 +1576,124 @@ namespace WindowsApplication1
             Process.Start("http://www.analyzer-vendor.example/analyzer/");
         }
 
+        private void OnlineInformationToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Button3_Click(sender, e);
+        }
+
+        private void AskAQuestionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Button3_Click(sender, e);
+        }
+
+        private void ReportABugToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Button3_Click(sender, e);
+        }
+
+        //
+        // Run the analysis: the chance that an offer better than this one, net of the cost of waiting for it,
+        // comes within the days on market; written to report.html and shown
+        //
+
+        private void Button1_Click(object sender, EventArgs e)
+        {
+            int Days;
+            double Cost, Visits, Offers, Mprice, Sdprice, Offer, Commission;
+            try
+            {
+                Days = Conversions.ToInteger(this.TextBox1.Text);
+                Cost = Conversions.ToDouble(this.TextBox2.Text);
+                Visits = Conversions.ToDouble(this.TextBox3.Text);
+                Offers = Conversions.ToDouble(this.TextBox4.Text);
+                Mprice = Conversions.ToDouble(this.TextBox5.Text);
+                Sdprice = Conversions.ToDouble(this.TextBox6.Text);
+                Offer = Conversions.ToDouble(this.TextBox7.Text);
+                Commission = Conversions.ToDouble(this.TextBox8.Text);
+            }
+            catch (Exception)
+            {
+                Interaction.MsgBox("Prior to running an analysis valid values must be entered.", MsgBoxStyle.OkOnly, null);
+                return;
+            }
+            if (Days < 1 | Days > 900)
+            {
+                Interaction.MsgBox("Prior to running an analysis valid values must be entered.", MsgBoxStyle.OkOnly, null);
+                return;
+            }
+
+            if (licensed == false)
+            {
+                if (!Conversions.ToBoolean(this.verify_licence(true)))
+                {
+                    MsgBoxResult result1 = Interaction.MsgBox("Your license have expired, do you want to buy a license now?", MsgBoxStyle.YesNo, null);
+                    if (result1 == MsgBoxResult.Yes)
+                    {
+                        this.Buy();
+                    }
+                    return;
+                }
+            }
+
+            // chance of an offer a day, spread of the offers (the great offer is the top 10% point), cost a day
+            double prob = Visits / 7 / Offers;
+            double sd = (Sdprice - Mprice) / 1.2816;
+            double daycost = Cost * 12 / 365;
+            this.analyze(prob, Days, Days, Mprice, sd, daycost, Offer);
+
+            string report = startpath + "/report.html";
+            string html = "<html><head><title>The Offer Analyzer report</title></head><body>\n" +
+                "<h2>The Offer Analyzer report</h2>\n<p>" + Strings.Format(DateAndTime.Now, "yyyy/MM/dd HH:mm") + "</p>\n<table>\n" +
+                "<tr><td>Maximum days on market</td><td>" + Conversions.ToString(Days) + "</td></tr>\n" +
+                "<tr><td>Cost / Month</td><td>" + Conversions.ToString(Cost) + "</td></tr>\n" +
+                "<tr><td>Visits / Week</td><td>" + Conversions.ToString(Visits) + "</td></tr>\n" +
+                "<tr><td>Visits / Offer</td><td>" + Conversions.ToString(Offers) + "</td></tr>\n" +
+                "<tr><td>Average Offer</td><td>" + Conversions.ToString(Mprice) + "</td></tr>\n" +
+                "<tr><td>Great Offer (top 10%)</td><td>" + Conversions.ToString(Sdprice) + "</td></tr>\n" +
+                "<tr><td>Offer</td><td>" + Conversions.ToString(Offer) + "</td></tr>\n" +
+                "<tr><td>Commission (%)</td><td>" + Conversions.ToString(Commission) + "</td></tr>\n</table>\n" +
+                "<p>Net proceeds of this offer after commission: " + Strings.Format(Offer * (1 - Commission / 100), "#,##0") + "</p>\n" +
+                "<p>Chance of a better offer within " + Conversions.ToString(Days) + " days: " + Strings.Format(this.Store2[Days], "0.0%") + "</p>\n" +
+                "<table>\n<tr><th>Day</th><th>Chance of a better offer by then</th></tr>\n";
+            for (int d = 7; d < Days + 7; d += 7)
+            {
+                int day = Math.Min(d, Days);
+                html += "<tr><td>" + Conversions.ToString(day) + "</td><td>" + Strings.Format(this.Store2[day], "0.0%") + "</td></tr>\n";
+            }
+            My.MyProject.Computer.FileSystem.WriteAllText(report, html + "</table>\n</body></html>\n", false);
+
+            this.WebBrowser1.AllowNavigation = true;
+            this.WebBrowser1.Navigate(report);
+            this.PictureBox1.Visible = false;
+            this.WebBrowser1.Visible = true;
+        }
+
+        // open the last report in the web browser, to read or print it
+
+        private void Button4_Click(object sender, EventArgs e)
+        {
+            if (My.MyProject.Computer.FileSystem.FileExists(startpath + "/report.html"))
+            {
+                try
+                {
+                    Process.Start(startpath + "/report.html");
+                }
+                catch (Exception)
+                {
+                    Interaction.MsgBox("To view the report a web browser has to be installed on your computer.", MsgBoxStyle.OkOnly, null);
+                }
+            }
+            else
+            {
+                Interaction.MsgBox("No report has been run yet.", MsgBoxStyle.OkOnly, null);
+            }
+        }
+
+        private void OpenMyLatestReportToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Button4_Click(sender, e);
+        }
+
         public Form1()
         {
             Load += Form1_Load;
@@ -1773,6 +1891,44 @@ namespace WindowsApplication1
                 My.MyProject.Computer.FileSystem.WriteAllText(SaveFileDialog1.FileName, Comp2 + "\n", true);
                 My.MyProject.Computer.FileSystem.WriteAllText(SaveFileDialog1.FileName, "accept rate\n", true);
                 My.MyProject.Computer.FileSystem.WriteAllText(SaveFileDialog1.FileName, Accept + "\n", true);
+            }
+        }
+
+        private void LoadScenarioToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.OpenFileDialog1.Filter = "Offer Analyzer data file (.pro)|*.pro";
+            if (this.OpenFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                // the lines as Save Scenario writes them: a label, then its value
+                string[] Lines = Strings.Split(My.MyProject.Computer.FileSystem.ReadAllText(OpenFileDialog1.FileName), "\n");
+                if (Lines.Length < 44)
+                {
+                    Interaction.MsgBox("This file is not a saved Offer Analyzer scenario.", MsgBoxStyle.OkOnly, null);
+                    return;
+                }
+                TextBox1.Text = Lines[1];
+                TextBox2.Text = Lines[3];
+                TextBox3.Text = Lines[5];
+                TextBox4.Text = Lines[7];
+                TextBox5.Text = Lines[9];
+                TextBox6.Text = Lines[11];
+                TextBox7.Text = Lines[13];
+                TextBox8.Text = Lines[15];
+                Interaction.SaveSetting("BRAVOLIA", "Values", "mort", Lines[17]);
+                Interaction.SaveSetting("BRAVOLIA", "Values", "rate", Lines[19]);
+                Interaction.SaveSetting("BRAVOLIA", "Values", "pmi", Lines[21]);
+                Interaction.SaveSetting("BRAVOLIA", "Values", "tax", Lines[23]);
+                Interaction.SaveSetting("BRAVOLIA", "Values", "bracket", Lines[25]);
+                Interaction.SaveSetting("BRAVOLIA", "Values", "ins", Lines[27]);
+                Interaction.SaveSetting("BRAVOLIA", "Values", "ass", Lines[29]);
+                Interaction.SaveSetting("BRAVOLIA", "Values", "util", Lines[31]);
+                Interaction.SaveSetting("BRAVOLIA", "Values", "maint", Lines[33]);
+                Interaction.SaveSetting("BRAVOLIA", "Values", "other", Lines[35]);
+                Interaction.SaveSetting("BRAVOLIA", "Values", "Oportunity return", Lines[37]);
+                Interaction.SaveSetting("BRAVOLIA", "Values", "calculated cost", Lines[39]);
+                Interaction.SaveSetting("BRAVOLIA", "Values", "comp1", Lines[40]);
+                Interaction.SaveSetting("BRAVOLIA", "Values", "comp2", Lines[41]);
+                Interaction.SaveSetting("BRAVOLIA", "Values", "accept", Lines[43]);
             }
         }
 
