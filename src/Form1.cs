@@ -1578,17 +1578,24 @@ namespace WindowsApplication1
 
         private void OnlineInformationToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.Button3_Click(sender, e);
+            try
+            {
+                this.Button3_Click(sender, e);
+            }
+            catch (Exception)
+            {
+                Interaction.MsgBox("Failure to connect to web server.", MsgBoxStyle.OkOnly, null);
+            }
         }
 
         private void AskAQuestionToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.Button3_Click(sender, e);
+            this.OnlineInformationToolStripMenuItem_Click(sender, e);
         }
 
         private void ReportABugToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.Button3_Click(sender, e);
+            this.OnlineInformationToolStripMenuItem_Click(sender, e);
         }
 
         //
