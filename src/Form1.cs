@@ -1679,11 +1679,12 @@ namespace WindowsApplication1
 
         private void Button4_Click(object sender, EventArgs e)
         {
-            if (My.MyProject.Computer.FileSystem.FileExists(startpath + "/report.html"))
+            string report = startpath + "/report.html";
+            if (My.MyProject.Computer.FileSystem.FileExists(report))
             {
                 try
                 {
-                    Process.Start(startpath + "/report.html");
+                    Process.Start(report);
                 }
                 catch (Exception)
                 {
