@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Xunit;
@@ -15,6 +16,19 @@ namespace OfferAnalyzer.Tests
 
             Assert.Equal(new[] { "You are using a free evaluation copy, do you want to buy a license now?" }, messages);
             Assert.Equal("Evaluation License, Remaining reports: 5", main.Label8.Text);
+        }
+
+        [Fact]
+        public void AboutShowsTheAssemblysProductVersionAndCopyright()
+        {
+            var main = Ui.Start();
+            main.AboutOfferAnalyzerToolStripMenuItem.PerformClick();
+
+            var about = Assert.Single(Application.OpenForms.OfType<WindowsApplication1.AboutBox1>());
+            Assert.True(about.Visible);
+            Assert.Equal("The Offer Analyzer", about.LabelProductName.Text);
+            Assert.Equal("Version 3.5.0", about.LabelVersion.Text);
+            Assert.Equal("© 2006 Sample Vendor LLC", about.LabelCopyright.Text);
         }
 
         [Fact]

@@ -16,6 +16,21 @@ namespace OfferAnalyzer.Tests
         }
 
         [Fact]
+        public void TheFieldsAreKeptFromOneStartToTheNext()
+        {
+            var main = Ui.Start();
+            string[] values = { "90", "1500", "12", "3", "310000", "15000", "295000", "6" };
+            var fields = Fields(main);
+            for (int i = 0; i < fields.Length; i++)
+            {
+                fields[i].Text = values[i];
+            }
+            main.Close();
+
+            Assert.Equal(values, Fields(new Form1()).Select(f => f.Text));
+        }
+
+        [Fact]
         public void LoadScenarioGivesBackWhatSaveScenarioWrote()
         {
             var main = Ui.Start();
