@@ -1714,14 +1714,14 @@ namespace WindowsApplication1
 
             this.InitializeComponent();
 
-            this.TextBox1.Text = Interaction.GetSetting("BRAVOLIA", "Values", "days", "");
-            this.TextBox2.Text = Interaction.GetSetting("BRAVOLIA", "Values", "cost", "");
-            this.TextBox3.Text = Interaction.GetSetting("BRAVOLIA", "Values", "visits", "");
-            this.TextBox4.Text = Interaction.GetSetting("BRAVOLIA", "Values", "offers", "");
-            this.TextBox5.Text = Interaction.GetSetting("BRAVOLIA", "Values", "mprice", "");
-            this.TextBox6.Text = Interaction.GetSetting("BRAVOLIA", "Values", "sdprice", "");
-            this.TextBox7.Text = Interaction.GetSetting("BRAVOLIA", "Values", "offer", "");
-            this.TextBox8.Text = Interaction.GetSetting("BRAVOLIA", "Values", "commission", "");
+            this.TextBox1.Text = Interaction.GetSetting("BRAVOLIA", "Values", "days", this.TextBox1.Text);
+            this.TextBox2.Text = Interaction.GetSetting("BRAVOLIA", "Values", "cost", this.TextBox2.Text);
+            this.TextBox3.Text = Interaction.GetSetting("BRAVOLIA", "Values", "visits", this.TextBox3.Text);
+            this.TextBox4.Text = Interaction.GetSetting("BRAVOLIA", "Values", "offers", this.TextBox4.Text);
+            this.TextBox5.Text = Interaction.GetSetting("BRAVOLIA", "Values", "mprice", this.TextBox5.Text);
+            this.TextBox6.Text = Interaction.GetSetting("BRAVOLIA", "Values", "sdprice", this.TextBox6.Text);
+            this.TextBox7.Text = Interaction.GetSetting("BRAVOLIA", "Values", "offer", this.TextBox7.Text);
+            this.TextBox8.Text = Interaction.GetSetting("BRAVOLIA", "Values", "commission", this.TextBox8.Text);
         }
 
         private void MenuStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)

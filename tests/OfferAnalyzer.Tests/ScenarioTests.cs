@@ -21,6 +21,7 @@ namespace OfferAnalyzer.Tests
             var main = Ui.Start();
             string[] values = { "90", "1500", "12", "3", "310000", "15000", "295000", "6" };
             var fields = Fields(main);
+            Assert.Equal(new[] { "90", "500", "3", "15", "300000", "320000", "300000", "6" }, fields.Select(f => f.Text));
             for (int i = 0; i < fields.Length; i++)
             {
                 fields[i].Text = values[i];
