@@ -19,7 +19,7 @@ namespace OfferAnalyzer.Tests
         public void TheFieldsAreKeptFromOneStartToTheNext()
         {
             var main = Ui.Start();
-            string[] values = { "90", "1500", "12", "3", "310000", "15000", "295000", "6" };
+            string[] values = { "120", "1500", "12", "3", "310000", "15000", "295000", "5" };
             var fields = Fields(main);
             Assert.Equal(new[] { "90", "500", "3", "15", "300000", "320000", "300000", "6" }, fields.Select(f => f.Text));
             for (int i = 0; i < fields.Length; i++)
