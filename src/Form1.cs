@@ -1162,7 +1162,7 @@ namespace WindowsApplication1
         private string Preview = "PREVIEW_ID_PLACEHOLDER";
         private bool licensed = false;
         private string main_url;
-        private string startpath = Application.StartupPath.ToString();
+        private string startpath = Application.StartupPath;
         public bool internetaccess;
 
         //
