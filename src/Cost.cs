@@ -528,7 +528,7 @@ namespace WindowsApplication1
         private void Button1_Click(object sender, EventArgs e)
         {
             Form1 main = (Form1)Application.OpenForms["Form1"];
-            double Mort, Rate, PMI, Tax, Bracket, Insurance, Ass, Utilities, Maint, Other, Optimum, Offer;
+            double Mort, Rate, PMI, Tax, Bracket, Insurance, Ass, Utilities, Maint, Other, OpportunityReturn, Offer;
             try
             {
                 Mort = Conversions.ToDouble(this.TextBox1.Text);
@@ -541,7 +541,7 @@ namespace WindowsApplication1
                 Utilities = Conversions.ToDouble(this.TextBox8.Text);
                 Maint = Conversions.ToDouble(this.TextBox9.Text);
                 Other = Conversions.ToDouble(this.TextBox10.Text);
-                Optimum = Conversions.ToDouble(this.TextBox11.Text);
+                OpportunityReturn = Conversions.ToDouble(this.TextBox11.Text);
                 Offer = Conversions.ToDouble(main.TextBox7.Text);
             }
             catch (Exception)
@@ -549,7 +549,7 @@ namespace WindowsApplication1
                 Interaction.MsgBox("Every cost and the offer must be numbers.", MsgBoxStyle.OkOnly, null);
                 return;
             }
-            double Calculated = Mort * Rate / 100 / 12 * (1 - Bracket / 100) + PMI + Tax / 12 * (1 - Bracket / 100) + Insurance / 12 + Ass + Utilities + Maint + Other + (Offer - Mort) * Optimum / 100 / 12;
+            double Calculated = Mort * Rate / 100 / 12 * (1 - Bracket / 100) + PMI + Tax / 12 * (1 - Bracket / 100) + Insurance / 12 + Ass + Utilities + Maint + Other + (Offer - Mort) * OpportunityReturn / 100 / 12;
             this.TextBox12.Text = Conversions.ToString(Math.Round(Calculated));
             main.TextBox2.Text = this.TextBox12.Text;
             this.save_cost();

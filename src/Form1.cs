@@ -1827,7 +1827,7 @@ namespace WindowsApplication1
             this.SaveFileDialog1.DefaultExt = ".pro";
             if (this.SaveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                object Days, Cost, Visits, Offers, Mprice, OptimumPrice, Sdprice, Commission, Mort, Rate, PMI, Tax, Bracket, Insurance, Ass, Utilities, Maint, Other, Optimum, Calculated;
+                object Days, Cost, Visits, Offers, Mprice, Offer, Sdprice, Commission, Mort, Rate, PMI, Tax, Bracket, Insurance, Ass, Utilities, Maint, Other, OpportunityReturn, Calculated;
                 string Accept, Comp1, Comp2;
                 Days = TextBox1.Text;
                 Cost = TextBox2.Text;
@@ -1835,7 +1835,7 @@ namespace WindowsApplication1
                 Offers = TextBox4.Text;
                 Mprice = TextBox5.Text;
                 Sdprice = TextBox6.Text;
-                OptimumPrice = TextBox7.Text;
+                Offer = TextBox7.Text;
                 Commission = TextBox8.Text;
                 Mort = Interaction.GetSetting("BRAVOLIA", "Values", "mort", "0");
                 Rate = Interaction.GetSetting("BRAVOLIA", "Values", "rate", "0");
@@ -1848,7 +1848,7 @@ namespace WindowsApplication1
                 Maint = Interaction.GetSetting("BRAVOLIA", "Values", "maint", "0");
                 Other = Interaction.GetSetting("BRAVOLIA", "Values", "other", "0");
                 Calculated = Interaction.GetSetting("BRAVOLIA", "Values", "calculated cost", "0");
-                Optimum = Interaction.GetSetting("BRAVOLIA", "Values", "Oportunity return", "0");
+                OpportunityReturn = Interaction.GetSetting("BRAVOLIA", "Values", "Oportunity return", "0");
 
                 Comp1 = Interaction.GetSetting("BRAVOLIA", "Values", "comp1", "");
                 Comp2 = Interaction.GetSetting("BRAVOLIA", "Values", "comp2", "");
@@ -1867,7 +1867,7 @@ namespace WindowsApplication1
                 My.MyProject.Computer.FileSystem.WriteAllText(SaveFileDialog1.FileName, "Best Offer\n", true);
                 My.MyProject.Computer.FileSystem.WriteAllText(SaveFileDialog1.FileName, Conversions.ToString(Operators.ConcatenateObject(Sdprice, '\n')), true);
                 My.MyProject.Computer.FileSystem.WriteAllText(SaveFileDialog1.FileName, "Offer\n", true);
-                My.MyProject.Computer.FileSystem.WriteAllText(SaveFileDialog1.FileName, Conversions.ToString(Operators.ConcatenateObject(OptimumPrice, '\n')), true);
+                My.MyProject.Computer.FileSystem.WriteAllText(SaveFileDialog1.FileName, Conversions.ToString(Operators.ConcatenateObject(Offer, '\n')), true);
                 My.MyProject.Computer.FileSystem.WriteAllText(SaveFileDialog1.FileName, "Commission\n", true);
                 My.MyProject.Computer.FileSystem.WriteAllText(SaveFileDialog1.FileName, Conversions.ToString(Operators.ConcatenateObject(Commission, '\n')), true);
                 My.MyProject.Computer.FileSystem.WriteAllText(SaveFileDialog1.FileName, "mortgage\n", true);
@@ -1891,7 +1891,7 @@ namespace WindowsApplication1
                 My.MyProject.Computer.FileSystem.WriteAllText(SaveFileDialog1.FileName, "Other Cost\n", true);
                 My.MyProject.Computer.FileSystem.WriteAllText(SaveFileDialog1.FileName, Conversions.ToString(Operators.ConcatenateObject(Other, '\n')), true);
                 My.MyProject.Computer.FileSystem.WriteAllText(SaveFileDialog1.FileName, "Oportunity return\n", true);
-                My.MyProject.Computer.FileSystem.WriteAllText(SaveFileDialog1.FileName, Conversions.ToString(Operators.ConcatenateObject(Optimum, '\n')), true);
+                My.MyProject.Computer.FileSystem.WriteAllText(SaveFileDialog1.FileName, Conversions.ToString(Operators.ConcatenateObject(OpportunityReturn, '\n')), true);
                 My.MyProject.Computer.FileSystem.WriteAllText(SaveFileDialog1.FileName, "Calculated cost\n", true);
                 My.MyProject.Computer.FileSystem.WriteAllText(SaveFileDialog1.FileName, Conversions.ToString(Operators.ConcatenateObject(Calculated, '\n')), true);
 
@@ -1952,8 +1952,8 @@ namespace WindowsApplication1
             }
             try
             {
-                double Mprice = Conversions.ToDouble(this.TextBox7.Text);
-                if (Mprice > 0)
+                double Offer = Conversions.ToDouble(this.TextBox7.Text);
+                if (Offer > 0)
                 {
                     My.MyProject.Forms.Cost.Show();
                 }
